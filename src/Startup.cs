@@ -65,31 +65,6 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
             s.Read(buffer, 0, buffer.Length);
             Assembly.Load(buffer);
 
-            s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0006");
-            buffer = new byte[(int)s.Length];
-            s.Read(buffer, 0, buffer.Length);
-            Assembly.Load(buffer);
-
-            s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0007");
-            buffer = new byte[(int)s.Length];
-            s.Read(buffer, 0, buffer.Length);
-            Assembly.Load(buffer);
-
-            s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0008");
-            buffer = new byte[(int)s.Length];
-            s.Read(buffer, 0, buffer.Length);
-            Assembly.Load(buffer);
-
-            s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0009");
-            buffer = new byte[(int)s.Length];
-            s.Read(buffer, 0, buffer.Length);
-            Assembly.Load(buffer);
-
-            s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_000A");
-            buffer = new byte[(int)s.Length];
-            s.Read(buffer, 0, buffer.Length);
-            Assembly.Load(buffer);
-
             // Byte-loaded assemblies have no load context, so the handler is needed for later
             // name-based lookups to find them.
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(ResolveAssembly);
