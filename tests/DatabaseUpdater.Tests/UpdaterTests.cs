@@ -16,11 +16,13 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater.Tests
     {
         private const string Server = "Data Source=localhost;User ID=postgres;Password=updater;";
 
+        private const string Direct = "Host=localhost;Username=postgres;Password=updater;Database=";
+
         [Fact]
         public void UpdatesAFreshCatalogOnceAndASecondRunRunsNothing()
         {
             string catalog = "updater_test_" + Guid.NewGuid().ToString("N");
-            using (NpgsqlConnection admin = new NpgsqlConnection("Host=localhost;Username=postgres;Password=updater;Database=postgres"))
+            using (NpgsqlConnection admin = new NpgsqlConnection(Direct + "postgres"))
             {
                 admin.Open();
                 new NpgsqlCommand("CREATE DATABASE " + catalog, admin).ExecuteNonQuery();
@@ -33,7 +35,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater.Tests
             Assert.Contains("0002 Releases.sql", first.output);
 
             List<string> tables = new List<string>();
-            using (NpgsqlConnection connection = new NpgsqlConnection("Host=localhost;Username=postgres;Password=updater;Database=" + catalog))
+            using (NpgsqlConnection connection = new NpgsqlConnection(Direct + catalog))
             {
                 connection.Open();
                 using (NpgsqlDataReader reader = new NpgsqlCommand("SELECT table_name FROM information_schema.tables WHERE table_schema = 'public'", connection).ExecuteReader())
