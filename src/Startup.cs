@@ -12,7 +12,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
     {
         /// <summary>
         /// Answers resolve requests only from assemblies already loaded, matching by simple name;
-        /// if none matches, the index runs past the array and throws.
+        /// if none matches, returns null so the runtime's own lookup failure follows.
         /// </summary>
         public static Assembly ResolveAssembly(object sender, ResolveEventArgs e)
         {
@@ -20,9 +20,9 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
             Assembly[] asms = AppDomain.CurrentDomain.GetAssemblies();
             // Version, culture and key token in the requested name are ignored, so any loaded
             // assembly with the same simple name satisfies the request.
-            do { i++; } while (!String.Equals(asms[i].GetName().Name, new AssemblyName(e.Name).Name));
+            do { i++; } while (i < asms.Length && !String.Equals(asms[i].GetName().Name, new AssemblyName(e.Name).Name));
 
-            return asms[i];
+            return i < asms.Length ? asms[i] : null;
         }
 
         private static void LoadAssemblies()
@@ -38,31 +38,37 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
             // under 2 GB.
             buffer = new byte[(int)s.Length];
             s.Read(buffer, 0, buffer.Length);
+            s.Dispose();
             Assembly.Load(buffer);
 
             s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0001");
             buffer = new byte[(int)s.Length];
             s.Read(buffer, 0, buffer.Length);
+            s.Dispose();
             Assembly.Load(buffer);
 
             s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0002");
             buffer = new byte[(int)s.Length];
             s.Read(buffer, 0, buffer.Length);
+            s.Dispose();
             Assembly.Load(buffer);
 
             s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0003");
             buffer = new byte[(int)s.Length];
             s.Read(buffer, 0, buffer.Length);
+            s.Dispose();
             Assembly.Load(buffer);
 
             s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0004");
             buffer = new byte[(int)s.Length];
             s.Read(buffer, 0, buffer.Length);
+            s.Dispose();
             Assembly.Load(buffer);
 
             s = Assembly.GetExecutingAssembly().GetManifestResourceStream("asm_0005");
             buffer = new byte[(int)s.Length];
             s.Read(buffer, 0, buffer.Length);
+            s.Dispose();
             Assembly.Load(buffer);
 
             // Byte-loaded assemblies have no load context, so the handler is needed for later
