@@ -29,7 +29,6 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The resources are read in fixed order; a missing name yields a null stream and the
             // next line throws.
-            Assembly old = Assembly.GetExecutingAssembly();
             byte[] buffer;
             Stream s;
 
