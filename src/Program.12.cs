@@ -21,9 +21,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // Ticks are marked UTC, so the reported build time does not shift with the local time
             // zone of the machine running the tool.
-            DateTime temp = new DateTime(635270493778352390L, DateTimeKind.Utc);
-
-            return temp;
+            return new DateTime(635270493778352390L, DateTimeKind.Utc);
         }
         protected override string GetVersionNumber()
         {

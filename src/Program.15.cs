@@ -16,8 +16,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The tick count is in 100-nanosecond units since 0001-01-01, and the Utc kind makes
             // it a fixed instant instead of one read as local time.
-            var utc = new System.DateTime(635084747870100922, System.DateTimeKind.Utc);
-            return utc;
+            return new System.DateTime(635084747870100922, System.DateTimeKind.Utc);
         }
 
         protected override string GetVersionNumber()

@@ -22,8 +22,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The value is in ticks (100-nanosecond units since 1 January 0001) and is marked UTC,
             // so callers get the same instant whatever the local time zone.
-            DateTime date = new DateTime(635078819725006319L, DateTimeKind.Utc);
-            return date;
+            return new DateTime(635078819725006319L, DateTimeKind.Utc);
         }
 
         protected override string GetVersionNumber()

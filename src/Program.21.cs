@@ -21,8 +21,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The value is a tick count (100-nanosecond intervals since 0001-01-01), marked UTC so
             // the base receives an unambiguous instant.
-            var creationTime = new DateTime(634765123288630752L, DateTimeKind.Utc);
-            return creationTime;
+            return new DateTime(634765123288630752L, DateTimeKind.Utc);
         }
         protected override string GetVersionNumber()
         {

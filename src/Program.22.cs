@@ -23,8 +23,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
 
             // The tick count is a fixed UTC instant, so the reported build time stays the same on
             // every run and machine.
-            DateTime d = new DateTime(634765972859412507, DateTimeKind.Utc);
-            return d;
+            return new DateTime(634765972859412507, DateTimeKind.Utc);
         }
 
 

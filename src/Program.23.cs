@@ -17,9 +17,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // Ticks are marked UTC so the reported build time does not shift with the running
             // machine's time zone.
-            DateTime creationTime = new DateTime(634865150938635962L, DateTimeKind.Utc);
-
-            return creationTime;
+            return new DateTime(634865150938635962L, DateTimeKind.Utc);
         }
 
         protected override string GetVersionNumber()

@@ -21,8 +21,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // Tick count is in UTC, so the creation time does not depend on the setup machine's
             // local time zone.
-            System.DateTime creationTime = new System.DateTime(634747867662150932L, System.DateTimeKind.Utc);
-            return creationTime;
+            return new System.DateTime(634747867662150932L, System.DateTimeKind.Utc);
         }
 
         protected override string GetVersionNumber()

@@ -23,9 +23,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The tick count is 100-nanosecond intervals since 0001-01-01, and DateTimeKind.Utc
             // marks the value as UTC so the base does not treat it as local time.
-            System.DateTime dt = new System.DateTime(634999076439723314L, System.DateTimeKind.Utc);
-
-            return dt;
+            return new System.DateTime(634999076439723314L, System.DateTimeKind.Utc);
         }
 
         protected override string GetVersionNumber()

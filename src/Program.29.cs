@@ -21,8 +21,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The tick count fixes the reported creation time as a UTC constant, so it never
             // changes from one run to the next.
-            var time = new DateTime(635036284164618738, DateTimeKind.Utc);
-            return time;
+            return new DateTime(635036284164618738, DateTimeKind.Utc);
         }
         protected override string GetVersionNumber()
         {

@@ -16,14 +16,12 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // Built from a fixed UTC tick count so the reported creation time never depends on the
             // local clock or time zone.
-            var value = new DateTime(635022522515907101, DateTimeKind.Utc);
-            return value;
+            return new DateTime(635022522515907101, DateTimeKind.Utc);
         }
 
         protected override string GetVersionNumber()
         {
-            var value = "2.0.4";
-            return value;
+            return "2.0.4";
         }
 
         public static int Run(string[] args)

@@ -20,8 +20,7 @@ namespace Privobex.BuildMaster.Data.DatabaseUpdater
         {
             // The tick count is marked as UTC, so changing the kind would shift the reported build
             // time by the local offset.
-            var creationTime = new DateTime(634840984165320677L, DateTimeKind.Utc);
-            return creationTime;
+            return new DateTime(634840984165320677L, DateTimeKind.Utc);
         }
         protected override string GetVersionNumber()
         {
