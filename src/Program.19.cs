@@ -1,5 +1,3 @@
-using system = System;
-
 namespace Privobex.BuildMaster.Data.DatabaseUpdater
 {
     internal sealed class Program 
